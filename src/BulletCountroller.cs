@@ -13,14 +13,11 @@ public class BulletCountroller : MonoBehaviour
         bulletScript = GOObject.GetComponent<BulletGenerator>();
 
 
-        if (Input.GetKeyDown(KeyCode.Z))
-        {
-            bulletScript.GetpCountroller();
-            bulletKey = bulletScript.GetpCountroller();
-            transform.localScale = new Vector3(0.4f * bulletKey, 0.4f, 0.4f);
-            rigid2D.AddForce(transform.right * bulletForce * bulletKey);
-            Destroy(this.gameObject, 0.31f);
-        }
+        bulletScript.GetpCountroller();
+        bulletKey = bulletScript.GetpCountroller();
+        transform.localScale = new Vector3(0.4f * bulletKey, 0.4f, 0.4f);
+        rigid2D.AddForce(transform.right * bulletForce * bulletKey);
+        Destroy(this.gameObject, 0.31f);
     }
 
     void Update()

@@ -110,9 +110,9 @@ public static class Engine
     {
         Input.before = Input.held;
         Input.held = new(keys);
-        for (int i = 0; i < scene.Count; i++)
+        foreach (GameObject o in scene.ToArray())
         {
-            foreach (MonoBehaviour script in scene[i].components.OfType<MonoBehaviour>())
+            foreach (MonoBehaviour script in o.components.OfType<MonoBehaviour>())
             {
                 if (started.Add(script))
                 {

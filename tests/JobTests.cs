@@ -42,6 +42,7 @@ public class JobTests
         Play(1, KeyCode.LeftArrow);
         Play(1, KeyCode.Z);
         GameObject bullet = Engine.scene[^1];
+        Play(1);
         Assert.Contains("ShotTrigger", player.GetComponent<Animator>().triggers);
         Assert.Single(player.GetComponent<AudioSource>().played);
         Assert.Equal(-0.4f, bullet.transform.localScale.x);
