@@ -4,8 +4,8 @@ public class BulletGenerator : MonoBehaviour
 {
     public GameObject bulletPrefab;
     Rigidbody2D rigid2D;
-    GameObject anotherObject;
-    PlayerController anotherScript;
+    GameObject player;
+    PlayerController playerController;
     int pCountroller = 1;
     public int GetpCountroller()
     {
@@ -15,21 +15,21 @@ public class BulletGenerator : MonoBehaviour
     void Start()
     {
         rigid2D = GetComponent<Rigidbody2D>();
-        anotherObject = GameObject.Find("Unitychan_Hundgun1_1");
-        anotherScript = anotherObject.GetComponent<PlayerController>();
+        player = GameObject.Find("Unitychan_Hundgun1_1");
+        playerController = player.GetComponent<PlayerController>();
     }
 
     void Update()
     {
         if (Input.GetKeyDown(KeyCode.Z))
         {
-            anotherScript.GetplayerKey();
-            if (anotherScript.GetplayerKey() == 1)
+            playerController.GetplayerKey();
+            if (playerController.GetplayerKey() == 1)
             {
                 pCountroller = 1;
                 GetpCountroller();
             }
-            else if (anotherScript.GetplayerKey() == -1)
+            else if (playerController.GetplayerKey() == -1)
             {
                 pCountroller = -1;
                 GetpCountroller();
@@ -43,7 +43,7 @@ public class BulletGenerator : MonoBehaviour
 
 
 
-            Vector3 playerPosition = anotherObject.transform.position;
+            Vector3 playerPosition = player.transform.position;
             float x = playerPosition.x;
             float y = playerPosition.y;
 
