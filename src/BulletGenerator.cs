@@ -47,7 +47,7 @@ public class BulletGenerator : MonoBehaviour
             float x = playerPosition.x;
             float y = playerPosition.y;
 
-            GameObject clone = Instantiate(bulletPrefab) as GameObject;　//GameObjectの変数をbulletPrefabから作る
+            GameObject clone = Instantiate(bulletPrefab);　//GameObjectの変数をbulletPrefabから作る
 
             clone.transform.position = new Vector3(x, y + 0.08f, 0); //cloneの座標を
         }
