@@ -13,7 +13,6 @@ public class BulletCountroller : MonoBehaviour
         bulletGenerator = generator.GetComponent<BulletGenerator>();
 
 
-        bulletGenerator.GetpCountroller();
         bulletKey = bulletGenerator.GetpCountroller();
         transform.localScale = new Vector3(0.4f * bulletKey, 0.4f, 0.4f);
         rigid2D.AddForce(transform.right * bulletForce * bulletKey);

@@ -23,21 +23,13 @@ public class BulletGenerator : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Z))
         {
-            playerController.GetplayerKey();
             if (playerController.GetplayerKey() == 1)
             {
                 pCountroller = 1;
-                GetpCountroller();
             }
             else if (playerController.GetplayerKey() == -1)
             {
                 pCountroller = -1;
-                GetpCountroller();
-            }
-            else
-            {
-                pCountroller = pCountroller;
-                GetpCountroller();
             }
 
 

@@ -58,6 +58,5 @@ public class PlayerController : MonoBehaviour
                 transform.localScale = new Vector3(playerKey, 1, 1);
             }
         }
-        GetplayerKey();
     }
 }
