@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 // The scene is static: keep the tests in this class.
-public class JobTests
+public class GameTests
 {
     GameObject player = Game.LayOutScene();
 
